@@ -4,12 +4,12 @@ using UnityEngine;
 using Xunit;
 
 // One class: its tests share static state, so they run one at a time.
-public class JobTests
+public class GameTests
 {
     StringWriter output = new();
     GameObject[] scene = Program.Scene();
 
-    public JobTests() => Console.SetOut(output);
+    public GameTests() => Console.SetOut(output);
 
     Vector3 Velocity => scene[1].GetComponent<Rigidbody>().velocity;
 
